@@ -1347,7 +1347,7 @@ namespace plugins
         {
             string serie = FunGenericas.BuscaChaveConfigurador(orig.Prestador.CpfCnpj.Item);  //Busca chave Configurador para nota
 
-            string nota = FunGenericas.retornaNumeroNfse(orig.Faixa.NumeroNfseInicial.Trim());
+            string nota = retornaNumeroNfse(orig.Faixa.NumeroNfseInicial.Trim());
 
             string chave = orig.Prestador.CpfCnpj.Item + "." + nota;
 
@@ -1379,7 +1379,7 @@ namespace plugins
             //pedido
             pedCancelaNFSe dest = new pedCancelaNFSe();
 
-            string nota = FunGenericas.retornaNumeroNfse(orig.Pedido.InfPedidoCancelamento.IdentificacaoNfse.Numero);
+            string nota = retornaNumeroNfse(orig.Pedido.InfPedidoCancelamento.IdentificacaoNfse.Numero);
             string cnpj = orig.Pedido.InfPedidoCancelamento.IdentificacaoNfse.CpfCnpj.Item;
             string chave = cnpj + "." + nota;
 
@@ -1877,7 +1877,7 @@ namespace plugins
                 "<Pedido>" +
                 "<InfPedidoCancelamento>" +
                 "<IdentificacaoNfse>" +
-                "<Numero>" + FunGenericas.retornaNumeroNfse(envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.Numero) + "</Numero>" +
+                "<Numero>" + retornaNumeroNfse(envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.Numero) + "</Numero>" +
                 "<CpfCnpj>" +
                 "<Cnpj>" + lista[0].InnerText + "</Cnpj>" +
                 "</CpfCnpj>" +
@@ -1915,7 +1915,7 @@ namespace plugins
                 "<Pedido>" +
                 "<InfPedidoCancelamento>" +
                 "<IdentificacaoNfse>" +
-                "<Numero>" + FunGenericas.retornaNumeroNfse(envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.Numero) + "</Numero>" +
+                "<Numero>" + retornaNumeroNfse(envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.Numero) + "</Numero>" +
                 "<CpfCnpj>" +
                 "<Cnpj>" + (lista.Count > 0 ? lista[0].InnerText : "") + "</Cnpj>" +
                 "</CpfCnpj>" +
@@ -2001,7 +2001,7 @@ namespace plugins
             // long numbers and removes leading zeros.
             if (!FunGenericas.CarregaParamNumeroNotaPrefeitura(cnpj))
             {
-                nNFSe = FunGenericas.retornaNumeroNfse(numero);
+                nNFSe = retornaNumeroNfse(numero);
             }
             else
                 nNFSe = numero;
