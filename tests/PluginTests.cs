@@ -38,11 +38,14 @@ namespace tests
         [Fact]
         public void ValidaSerie_compara_com_o_configurador()
         {
-            PastaDeTrabalho.GravaConfigurador("12345678000199", "7");
-            string serieConfigurador = "";
-            Assert.True(plugin.ValidaSerie("1", "12345678000199", ref serieConfigurador));
-            Assert.Equal("7", serieConfigurador);
-            Assert.False(plugin.ValidaSerie(" 7 ", "12345678000199", ref serieConfigurador));
+            using (new Cenario())
+            {
+                Cenario.GravaConfigurador("7");
+                string serieConfigurador = "";
+                Assert.True(plugin.ValidaSerie("1", Cenario.CNPJ, ref serieConfigurador));
+                Assert.Equal("7", serieConfigurador);
+                Assert.False(plugin.ValidaSerie(" 7 ", Cenario.CNPJ, ref serieConfigurador));
+            }
         }
     }
 }

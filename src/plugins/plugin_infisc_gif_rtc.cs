@@ -119,6 +119,47 @@ namespace plugins
 
         }
 
+        public void BeltaroEnviarLoteRps(BeltaroEnviarLoteRpsEnvio envio, string url, X509Certificate2 certificado, int tentativas, int intervalo, ref string resposta)
+        {
+            Log.WriteLine("plugin_infisc_gif_rtc BeltaroEnviarLoteRps " + VERSAO);
+
+            if (!ValidaCampotpRetPisCofins(envio, ref resposta))
+                return;
+
+            enviarLoteNotas pedido = new enviarLoteNotas();
+            pedido.envioLote = ConverteEnviarLoteRpsEnvio(envio.EnviarLoteRpsEnvio, envio);
+
+            string resp = Transmite(url, certificado, MontaEnvelope(pedido));
+            Log.WriteLine("Retorno prefeitura: " + resp);
+
+            string protocolo = "";
+            string motivo = "";
+            if (VerificaRetornoOK(resp, ref protocolo, ref motivo))
+            {
+                string cnpj = pedido.envioLote.CNPJ;
+                Id id = pedido.envioLote.NFSe[0].infNFSe.Id;
+
+                GravaArquivo(id.serie + "." + id.nNFSe, cnpj + "." + protocolo);
+                GravaArquivo(id.refNF, cnpj + "." + id.serie + "." + id.nNFSe);
+
+                resposta = "<EnviarLoteRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\">" +
+                    "<NumeroLote>" + envio.EnviarLoteRpsEnvio.LoteRps.NumeroLote + "</NumeroLote>" +
+                    "<DataRecebimento>" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") + "</DataRecebimento>" +
+                    "<Protocolo>" + protocolo + "</Protocolo>" +
+                    "</EnviarLoteRpsResposta>";
+            }
+            else
+            {
+                resposta = "<EnviarLoteRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\">" +
+                    "<ListaMensagemRetorno><MensagemRetorno>" +
+                    "<Codigo>9999</Codigo>" +
+                    "<Mensagem>" + XmlEscape(motivo) + "</Mensagem>" +
+                    "<Correcao>Realizar correção e enviar novamente a nota</Correcao>" +
+                    "</MensagemRetorno></ListaMensagemRetorno>" +
+                    "</EnviarLoteRpsResposta>";
+            }
+        }
+
 
 
 
@@ -2057,6 +2098,26 @@ namespace plugins
 
         #region métodos auxiliares
 
+        // Envelope SOAP 1.1: o corpo é o documento serializado; sem classe de requisição, ele vai
+        // dentro de um elemento com o nome da operação.
+        private string MontaEnvelope(object corpo, string operacao = null)
+        {
+            XmlSerializerNamespaces namespaces = new XmlSerializerNamespaces();
+            namespaces.Add("", "http://ws.pc.gif.com.br/");
+            XmlWriterSettings configuracao = new XmlWriterSettings();
+            configuracao.OmitXmlDeclaration = true;
+
+            StringBuilder documento = new StringBuilder();
+            using (XmlWriter writer = XmlWriter.Create(documento, configuracao))
+                new XmlSerializer(corpo.GetType()).Serialize(writer, corpo, namespaces);
+
+            string body = documento.ToString();
+            if (operacao != null)
+                body = "<" + operacao + " xmlns=\"http://ws.pc.gif.com.br/\">" + body + "</" + operacao + ">";
+
+            return "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\"><soapenv:Body>" + body + "</soapenv:Body></soapenv:Envelope>";
+        }
+
         private void GravaArquivo(string dado, string chave, bool subscreve = false, string chaveAcessoPrefeitura= "", string chaveAcessoNacional = "" )
         {
             if (!Directory.Exists("lotes"))
@@ -2159,6 +2220,7 @@ namespace plugins
             // The client certificate is attached only for https URLs.
             if (url.ToLower().StartsWith("https"))
                 httpRequest.ClientCertificates.Add(certificado);
+            httpRequest.ServerCertificateValidationCallback = ValidaCertificado;
             httpRequest.Method = "POST";
             httpRequest.ContentType = "text/xml;charset=UTF-8";
             // The SOAPAction header is sent empty.

@@ -15,6 +15,7 @@ namespace nfsecomum
         void RetornaURLs(ref string producao, ref string homologacao);
         void BeltaroEnviarLoteRpsSincrono(BeltaroEnviarLoteRpsEnvio envio, string url, X509Certificate2 certificado, int tentativas, int intervalo, ref string resposta);
         bool ValidaSerie(string serieEnvioDMS, string cnpj, ref string serieConfigurador);
+        void BeltaroEnviarLoteRps(BeltaroEnviarLoteRpsEnvio envio, string url, X509Certificate2 certificado, int tentativas, int intervalo, ref string resposta);
     }
 
     public static class Log

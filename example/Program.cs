@@ -1,0 +1,54 @@
+// The host's part and no more: reads a request file, creates the plug-in, calls one IPluginSolucao
+// member and prints the reply. Usage: OPERATION URL FILE (versao takes neither URL nor FILE).
+using System;
+using System.Globalization;
+using System.IO;
+using System.Xml.Serialization;
+using nfsecomum;
+using plugins;
+
+namespace example
+{
+    public static class Program
+    {
+        private static T Le<T>(string arquivo)
+        {
+            using (StreamReader leitor = new StreamReader(arquivo))
+                return (T)new XmlSerializer(typeof(T)).Deserialize(leitor);
+        }
+
+        public static int Main(string[] args)
+        {
+            // the host's machine runs under pt-BR
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("pt-BR");
+            CultureInfo.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture;
+
+            IPluginSolucao plugin = new plugin_infisc_gif_rtc();
+            string resposta = "";
+            string operacao = args.Length > 0 ? args[0] : "";
+            if (operacao != "versao" && args.Length < 3)
+                operacao = "";
+
+            switch (operacao)
+            {
+                case "versao":
+                    string versao = "", producao = "", homologacao = "";
+                    plugin.Versao(ref versao);
+                    plugin.RetornaURLs(ref producao, ref homologacao);
+                    resposta = "versao: " + versao + "\nproducao: " + producao + "\nhomologacao: " + homologacao;
+                    break;
+                case "enviar-sincrono":
+                    plugin.BeltaroEnviarLoteRpsSincrono(Le<BeltaroEnviarLoteRpsEnvio>(args[2]), args[1], null, 1, 0, ref resposta);
+                    break;
+                case "enviar":
+                    plugin.BeltaroEnviarLoteRps(Le<BeltaroEnviarLoteRpsEnvio>(args[2]), args[1], null, 1, 0, ref resposta);
+                    break;
+                default:
+                    Console.Error.WriteLine("uso: versao | enviar-sincrono URL ARQUIVO | enviar URL ARQUIVO");
+                    return 1;
+            }
+            Console.WriteLine(resposta);
+            return 0;
+        }
+    }
+}
