@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Xml.Serialization;
 using nfsecomum;
+using nfsetipos;
 using plugins;
 
 namespace example
@@ -43,8 +44,17 @@ namespace example
                 case "enviar":
                     plugin.BeltaroEnviarLoteRps(Le<BeltaroEnviarLoteRpsEnvio>(args[2]), args[1], null, 1, 0, ref resposta);
                     break;
+                case "consultar-lote":
+                    plugin.BeltaroConsultarLoteRps(Le<ConsultarLoteRpsEnvio>(args[2]), args[1], null, 1, 0, ref resposta);
+                    break;
+                case "consultar-rps":
+                    plugin.BeltaroConsultarNfsePorRps(Le<ConsultarNfseRpsEnvio>(args[2]), args[1], null, 1, 0, ref resposta);
+                    break;
+                case "consultar-nfse":
+                    plugin.BeltaroConsultarNfseFaixa(Le<ConsultarNfseFaixaEnvio>(args[2]), args[1], null, 1, 0, ref resposta);
+                    break;
                 default:
-                    Console.Error.WriteLine("uso: versao | enviar-sincrono URL ARQUIVO | enviar URL ARQUIVO");
+                    Console.Error.WriteLine("uso: versao | OPERACAO URL ARQUIVO, OPERACAO: enviar-sincrono, enviar, consultar-lote, consultar-rps, consultar-nfse");
                     return 1;
             }
             Console.WriteLine(resposta);

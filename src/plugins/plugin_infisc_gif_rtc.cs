@@ -160,6 +160,46 @@ namespace plugins
             }
         }
 
+        public void BeltaroConsultarLoteRps(ConsultarLoteRpsEnvio envio, string url, X509Certificate2 certificado, int tentativas, int intervalo, ref string resposta)
+        {
+            Log.WriteLine("plugin_infisc_gif_rtc BeltaroConsultarLoteRps " + VERSAO);
+
+            obterCriticaLote critica = new obterCriticaLote();
+            critica.pedidoStatusLote = new pedidoStatusLote();
+            critica.pedidoStatusLote.versao = "1.0";
+            critica.pedidoStatusLote.CNPJ = envio.Prestador.CpfCnpj.Item;
+            critica.pedidoStatusLote.cLote = envio.Protocolo;
+
+            string resp = Transmite(url, certificado, MontaEnvelope(critica));
+            Log.WriteLine("Retorno prefeitura: " + resp);
+
+            string chaveAcesso = "";
+            string chaveAcessoNacional = "";
+            string numeroNotaNacional = "";
+            if (!VerificaRetornoOKRetChaveAcesso(resp, ref chaveAcesso, ref chaveAcessoNacional, ref numeroNotaNacional))
+            {
+                resposta = "<ConsultarLoteRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno>" +
+                    retornaMesagemRetorno(resp) + "</ListaMensagemRetorno></ConsultarLoteRpsResposta>";
+                return;
+            }
+
+            resposta = ConsultaNfse(ConverteConsultarLoteRpsEnvio(envio), url, certificado, "ConsultarLoteRpsResposta", true);
+        }
+
+        public void BeltaroConsultarNfsePorRps(ConsultarNfseRpsEnvio envio, string url, X509Certificate2 certificado, int tentativas, int intervalo, ref string resposta)
+        {
+            Log.WriteLine("plugin_infisc_gif_rtc BeltaroConsultarNfsePorRps " + VERSAO);
+
+            resposta = ConsultaNfse(ConverteConsultarNfseRpsEnvio(envio), url, certificado, "ConsultarNfseRpsResposta", false);
+        }
+
+        public void BeltaroConsultarNfseFaixa(ConsultarNfseFaixaEnvio envio, string url, X509Certificate2 certificado, int tentativas, int intervalo, ref string resposta)
+        {
+            Log.WriteLine("plugin_infisc_gif_rtc BeltaroConsultarNfseFaixa " + VERSAO);
+
+            resposta = ConsultaNfse(ConverteConsultarNfseEnvio(envio), url, certificado, "ConsultarNfseFaixaResposta", true);
+        }
+
 
 
 
@@ -2116,6 +2156,52 @@ namespace plugins
                 body = "<" + operacao + " xmlns=\"http://ws.pc.gif.com.br/\">" + body + "</" + operacao + ">";
 
             return "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\"><soapenv:Body>" + body + "</soapenv:Body></soapenv:Envelope>";
+        }
+
+        // Pede as notas à prefeitura (obterLoteNotaFiscal). Achada a NFS-e, responde o CompNfse e grava
+        // lotes\CNPJ.nfse (serie.numero, chave da prefeitura, chave nacional); senão, as mensagens da prefeitura.
+        private string ConsultaNfse(pedidoLoteNFSe pedido, string url, X509Certificate2 certificado, string elementoResposta, bool listaNfse)
+        {
+            obterLoteNotaFiscal obter = new obterLoteNotaFiscal();
+            obter.pedidoLoteNFSe = pedido;
+
+            string resp = Transmite(url, certificado, MontaEnvelope(obter));
+            Log.WriteLine("Retorno prefeitura: " + resp);
+
+            XmlDocument caboRet = new XmlDocument();
+            caboRet.XmlResolver = null;
+            caboRet.LoadXml(resp);
+            XmlNode retorno = caboRet.SelectSingleNode("//*[local-name()='obterLoteNotaFiscalResponse']");
+
+            XmlDocument docInner = new XmlDocument();
+            docInner.XmlResolver = null;
+            string sit = "";
+            if (retorno != null)
+            {
+                docInner.LoadXml(retorno.InnerText);
+                sit = GetInnerText(docInner, "/*/*[local-name()='sit']");
+            }
+
+            string corpo;
+            if (sit == "100")
+            {
+                string chaveAcesso = "";
+                string chaveAcessoNacional = "";
+                string numeroNotaNacional = "";
+                string numeroRps = "";
+                PegaDadosXml(docInner, ref chaveAcesso, ref chaveAcessoNacional, ref numeroNotaNacional, ref numeroRps);
+
+                corpo = MontaCompNfse(docInner.OuterXml, pedido.CNPJ, chaveAcessoNacional, numeroNotaNacional, numeroRps);
+                if (listaNfse)
+                    corpo = "<ListaNfse>" + corpo + "</ListaNfse>";
+
+                string serie = GetInnerText(docInner, "//*[local-name()='serie']");
+                GravaArquivo(serie + "." + numeroRps, pedido.CNPJ + "." + retornaNumeroNfse(numeroNotaNacional), true, chaveAcesso, chaveAcessoNacional);
+            }
+            else
+                corpo = "<ListaMensagemRetorno>" + retornaMesagemRetorno(resp) + "</ListaMensagemRetorno>";
+
+            return "<" + elementoResposta + " xmlns=\"http://www.abrasf.org.br/nfse.xsd\">" + corpo + "</" + elementoResposta + ">";
         }
 
         private void GravaArquivo(string dado, string chave, bool subscreve = false, string chaveAcessoPrefeitura= "", string chaveAcessoNacional = "" )

@@ -16,6 +16,9 @@ namespace nfsecomum
         void BeltaroEnviarLoteRpsSincrono(BeltaroEnviarLoteRpsEnvio envio, string url, X509Certificate2 certificado, int tentativas, int intervalo, ref string resposta);
         bool ValidaSerie(string serieEnvioDMS, string cnpj, ref string serieConfigurador);
         void BeltaroEnviarLoteRps(BeltaroEnviarLoteRpsEnvio envio, string url, X509Certificate2 certificado, int tentativas, int intervalo, ref string resposta);
+        void BeltaroConsultarLoteRps(ConsultarLoteRpsEnvio envio, string url, X509Certificate2 certificado, int tentativas, int intervalo, ref string resposta);
+        void BeltaroConsultarNfsePorRps(ConsultarNfseRpsEnvio envio, string url, X509Certificate2 certificado, int tentativas, int intervalo, ref string resposta);
+        void BeltaroConsultarNfseFaixa(ConsultarNfseFaixaEnvio envio, string url, X509Certificate2 certificado, int tentativas, int intervalo, ref string resposta);
     }
 
     public static class Log

@@ -95,6 +95,8 @@ namespace prefeitura
             switch (operacao.Name.LocalName)
             {
                 case "enviarLoteNotas": retorno = EnviarLoteNotas(operacao.Element(WS + "envioLote")); break;
+                case "obterCriticaLote": retorno = ObterCriticaLote(operacao.Element(WS + "pedidoStatusLote")); break;
+                case "obterLoteNotaFiscal": retorno = ObterLoteNotaFiscal(operacao.Element(WS + "pedidoLoteNFSe")); break;
                 default: throw new InvalidOperationException("Operação desconhecida: " + operacao.Name.LocalName);
             }
             return Envelope(new XElement(WS + (operacao.Name.LocalName + "Response"), retorno.ToString(SaveOptions.DisableFormatting)));
@@ -156,13 +158,53 @@ namespace prefeitura
                 new XElement(WS + "sit", "100"));
         }
 
-        private static XElement Recusa(string documento, string cnpj, string motivo)
+        private XElement ObterCriticaLote(XElement pedido)
+        {
+            string cnpj = Texto(pedido, "CNPJ");
+            string lote = Texto(pedido, "cLote");
+            List<Nota> notas = Notas.Where(n => n.Cnpj == cnpj && n.Lote == lote).ToList();
+            if (notas.Count == 0)
+                return Recusa("resultadoLote", cnpj, "Lote " + lote + " não encontrado para o CNPJ " + cnpj + ".", "L01");
+
+            return new XElement(WS + "resultadoLote",
+                new XElement(WS + "CNPJ", cnpj),
+                new XElement(WS + "cLote", lote),
+                new XElement(WS + "dhRecbto", notas[0].Recebimento),
+                new XElement(WS + "sit", "100"),
+                notas.Select(n => new XElement(WS + "NFSe",
+                    new XElement(WS + "chvAcessoNFSe", n.RefNF),
+                    new XElement(WS + "sit", "100"),
+                    new XElement(WS + "chaveAcessoNotaNacional", n.ChaveNacional),
+                    new XElement(WS + "numeroNotaNacional", n.NumeroNacional))));
+        }
+
+        private XElement ObterLoteNotaFiscal(XElement pedido)
+        {
+            string cnpj = Texto(pedido, "CNPJ");
+            string serie = Texto(pedido, "serieNotaFiscal");
+            long inicial, final;
+            long.TryParse(Texto(pedido, "notaInicial"), out inicial);
+            long.TryParse(Texto(pedido, "notaFinal"), out final);
+            List<Nota> notas = Notas.Where(n => n.Cnpj == cnpj && n.Serie == serie
+                && long.Parse(n.Numero) >= inicial && long.Parse(n.Numero) <= final).ToList();
+            if (notas.Count == 0)
+                return Recusa("resPedidoLoteNFSe", cnpj, "Nenhuma NFS-e da série " + serie + " entre " + inicial + " e " + final + ".", "N01");
+
+            return new XElement(WS + "resPedidoLoteNFSe",
+                new XElement(WS + "CNPJ", cnpj),
+                new XElement(WS + "dhRecbto", notas[0].Recebimento),
+                new XElement(WS + "sit", "100"),
+                notas.Select(n => new XElement(n.Documento)));
+        }
+
+        // A refusal: sit 200 and the reason, in mot; with a code, as motivos/mot "CODE message".
+        private static XElement Recusa(string documento, string cnpj, string motivo, string codigo = null)
         {
             return new XElement(WS + documento,
                 new XElement(WS + "CNPJ", cnpj),
                 new XElement(WS + "dhRecbto", Agora()),
                 new XElement(WS + "sit", "200"),
-                new XElement(WS + "mot", motivo));
+                codigo == null ? new XElement(WS + "mot", motivo) : new XElement(WS + "motivos", new XElement(WS + "mot", codigo + " " + motivo)));
         }
     }
 }
