@@ -1,5 +1,5 @@
 // The host's part and no more: reads a request file, creates the plug-in, calls one IPluginSolucao
-// member and prints the reply. Usage: OPERATION URL FILE (versao takes neither URL nor FILE).
+// member and prints the reply. Usage: OPERATION URL FILE (versao takes neither; validar-serie takes SERIES CNPJ).
 using System;
 using System.Globalization;
 using System.IO;
@@ -53,8 +53,16 @@ namespace example
                 case "consultar-nfse":
                     plugin.BeltaroConsultarNfseFaixa(Le<ConsultarNfseFaixaEnvio>(args[2]), args[1], null, 1, 0, ref resposta);
                     break;
+                case "cancelar":
+                    plugin.BeltaroCancelarNfse(Le<BeltaroCancelarNfseEnvio>(args[2]), args[1], null, 1, 0, ref resposta);
+                    break;
+                case "validar-serie":
+                    string serieConfigurador = "";
+                    bool diferente = plugin.ValidaSerie(args[1], args[2], ref serieConfigurador);
+                    resposta = "serie do configurador: " + serieConfigurador + (diferente ? " (diferente)" : " (igual)");
+                    break;
                 default:
-                    Console.Error.WriteLine("uso: versao | OPERACAO URL ARQUIVO, OPERACAO: enviar-sincrono, enviar, consultar-lote, consultar-rps, consultar-nfse");
+                    Console.Error.WriteLine("uso: versao | validar-serie SERIE CNPJ | OPERACAO URL ARQUIVO, OPERACAO: enviar-sincrono, enviar, consultar-lote, consultar-rps, consultar-nfse, cancelar");
                     return 1;
             }
             Console.WriteLine(resposta);

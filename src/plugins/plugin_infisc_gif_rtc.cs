@@ -200,6 +200,39 @@ namespace plugins
             resposta = ConsultaNfse(ConverteConsultarNfseEnvio(envio), url, certificado, "ConsultarNfseFaixaResposta", true);
         }
 
+        public void BeltaroCancelarNfse(BeltaroCancelarNfseEnvio envio, string url, X509Certificate2 certificado, int tentativas, int intervalo, ref string resposta)
+        {
+            Log.WriteLine("plugin_infisc_gif_rtc BeltaroCancelarNfse " + VERSAO);
+
+            pedCancelaNFSe pedido = ConverteCancelarNfseEnvio(envio.CancelarNfseEnvio);
+            string resp;
+
+            // Sem chave da prefeitura no arquivo, a nota nunca foi autorizada: o número é inutilizado.
+            if (string.IsNullOrEmpty(pedido.chvAcessoNFSe))
+            {
+                string numero = retornaNumeroNfse(envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.Numero);
+                solicitacaoInutilizacao inutilizacao = ConverteInutilizaEnvio(pedido.CNPJ, FunGenericas.BuscaChaveConfigurador(pedido.CNPJ), numero);
+
+                resp = Transmite(url, certificado, MontaEnvelope(inutilizacao, "inutilizarNotaFiscal"));
+                Log.WriteLine("Retorno prefeitura: " + resp);
+
+                resposta = "<CancelarNfseResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\">" +
+                    MontaRetCancelamentoInutilizacao(LeRetorno(resp, "inutilizarNotaFiscal").OuterXml, envio) + "</CancelarNfseResposta>";
+                return;
+            }
+
+            resp = Transmite(url, certificado, MontaEnvelope(pedido, "cancelarNotaFiscal"));
+            Log.WriteLine("Retorno prefeitura: " + resp);
+
+            XmlDocument docInner = LeRetorno(resp, "cancelarNotaFiscal");
+            if (GetInnerText(docInner, "/*/*[local-name()='sit']") == "100")
+                resposta = "<CancelarNfseResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\">" +
+                    MontaRetCancelamento(docInner.OuterXml, envio) + "</CancelarNfseResposta>";
+            else
+                resposta = "<CancelarNfseResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno>" +
+                    retornaMesagemRetorno(resp) + "</ListaMensagemRetorno></CancelarNfseResposta>";
+        }
+
 
 
 
@@ -2158,6 +2191,21 @@ namespace plugins
             return "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\"><soapenv:Body>" + body + "</soapenv:Body></soapenv:Envelope>";
         }
 
+        // O documento de retorno vem como texto escapado dentro de <operacaoResponse>; sem ele, documento vazio.
+        private static XmlDocument LeRetorno(string resp, string operacao)
+        {
+            XmlDocument caboRet = new XmlDocument();
+            caboRet.XmlResolver = null;
+            caboRet.LoadXml(resp);
+            XmlNode retorno = caboRet.SelectSingleNode("//*[local-name()='" + operacao + "Response']");
+
+            XmlDocument docInner = new XmlDocument();
+            docInner.XmlResolver = null;
+            if (retorno != null)
+                docInner.LoadXml(retorno.InnerText);
+            return docInner;
+        }
+
         // Pede as notas à prefeitura (obterLoteNotaFiscal). Achada a NFS-e, responde o CompNfse e grava
         // lotes\CNPJ.nfse (serie.numero, chave da prefeitura, chave nacional); senão, as mensagens da prefeitura.
         private string ConsultaNfse(pedidoLoteNFSe pedido, string url, X509Certificate2 certificado, string elementoResposta, bool listaNfse)
@@ -2168,22 +2216,10 @@ namespace plugins
             string resp = Transmite(url, certificado, MontaEnvelope(obter));
             Log.WriteLine("Retorno prefeitura: " + resp);
 
-            XmlDocument caboRet = new XmlDocument();
-            caboRet.XmlResolver = null;
-            caboRet.LoadXml(resp);
-            XmlNode retorno = caboRet.SelectSingleNode("//*[local-name()='obterLoteNotaFiscalResponse']");
-
-            XmlDocument docInner = new XmlDocument();
-            docInner.XmlResolver = null;
-            string sit = "";
-            if (retorno != null)
-            {
-                docInner.LoadXml(retorno.InnerText);
-                sit = GetInnerText(docInner, "/*/*[local-name()='sit']");
-            }
+            XmlDocument docInner = LeRetorno(resp, "obterLoteNotaFiscal");
 
             string corpo;
-            if (sit == "100")
+            if (GetInnerText(docInner, "/*/*[local-name()='sit']") == "100")
             {
                 string chaveAcesso = "";
                 string chaveAcessoNacional = "";

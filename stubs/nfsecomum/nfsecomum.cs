@@ -19,6 +19,7 @@ namespace nfsecomum
         void BeltaroConsultarLoteRps(ConsultarLoteRpsEnvio envio, string url, X509Certificate2 certificado, int tentativas, int intervalo, ref string resposta);
         void BeltaroConsultarNfsePorRps(ConsultarNfseRpsEnvio envio, string url, X509Certificate2 certificado, int tentativas, int intervalo, ref string resposta);
         void BeltaroConsultarNfseFaixa(ConsultarNfseFaixaEnvio envio, string url, X509Certificate2 certificado, int tentativas, int intervalo, ref string resposta);
+        void BeltaroCancelarNfse(BeltaroCancelarNfseEnvio envio, string url, X509Certificate2 certificado, int tentativas, int intervalo, ref string resposta);
     }
 
     public static class Log

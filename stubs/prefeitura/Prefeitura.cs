@@ -36,6 +36,7 @@ namespace prefeitura
         private int ultimoLote;
 
         public readonly List<Nota> Notas = new List<Nota>();
+        public readonly List<Nota> Inutilizadas = new List<Nota>();
         public readonly string Url;
 
         public Prefeitura(int porta)
@@ -97,6 +98,8 @@ namespace prefeitura
                 case "enviarLoteNotas": retorno = EnviarLoteNotas(operacao.Element(WS + "envioLote")); break;
                 case "obterCriticaLote": retorno = ObterCriticaLote(operacao.Element(WS + "pedidoStatusLote")); break;
                 case "obterLoteNotaFiscal": retorno = ObterLoteNotaFiscal(operacao.Element(WS + "pedidoLoteNFSe")); break;
+                case "cancelarNotaFiscal": retorno = CancelarNotaFiscal(operacao.Element(WS + "pedCancelaNFSe")); break;
+                case "inutilizarNotaFiscal": retorno = InutilizarNotaFiscal(operacao.Element(WS + "solicitacaoInutilizacao")); break;
                 default: throw new InvalidOperationException("Operação desconhecida: " + operacao.Name.LocalName);
             }
             return Envelope(new XElement(WS + (operacao.Name.LocalName + "Response"), retorno.ToString(SaveOptions.DisableFormatting)));
@@ -195,6 +198,35 @@ namespace prefeitura
                 new XElement(WS + "dhRecbto", notas[0].Recebimento),
                 new XElement(WS + "sit", "100"),
                 notas.Select(n => new XElement(n.Documento)));
+        }
+
+        private XElement CancelarNotaFiscal(XElement pedido)
+        {
+            string cnpj = Texto(pedido, "CNPJ");
+            string chave = Texto(pedido, "chvAcessoNFS-e");
+            Nota nota = Notas.FirstOrDefault(n => n.Cnpj == cnpj && n.RefNF == chave);
+            if (nota == null)
+                return Recusa("resCancelaNFSe", cnpj, "Chave de acesso " + chave + " não encontrada.", "C01");
+            if (nota.Cancelada)
+                return Recusa("resCancelaNFSe", cnpj, "NFS-e de chave " + chave + " já está cancelada.", "C02");
+
+            nota.Cancelada = true;
+            nota.Documento.Element(WS + "infNFSe").Element(WS + "Id").SetElementValue(WS + "cancelada", "S");
+            return new XElement(WS + "resCancelaNFSe",
+                new XElement(WS + "CNPJ", cnpj),
+                new XElement(WS + "chvAcessoNFS-e", chave),
+                new XElement(WS + "dhRecbto", Agora()),
+                new XElement(WS + "sit", "100"));
+        }
+
+        private XElement InutilizarNotaFiscal(XElement solicitacao)
+        {
+            string cnpj = Texto(solicitacao, "cnpjContribuinte");
+            foreach (XElement numero in solicitacao.Descendants(WS + "inutilizar"))
+                Inutilizadas.Add(new Nota { Cnpj = cnpj, Serie = Texto(numero, "serie"), Numero = Texto(numero, "numero") });
+            return new XElement(WS + "resInutilizacao",
+                new XElement(WS + "cnpjContribuinte", cnpj),
+                new XElement(WS + "sit", "100"));
         }
 
         // A refusal: sit 200 and the reason, in mot; with a code, as motivos/mot "CODE message".
