@@ -105,6 +105,19 @@ namespace tests
         }
 
         [Fact]
+        public void MontaCompNfse_sem_serie_na_resposta()
+        {
+            using (new Cenario())
+            {
+                Cenario.GravaConfigurador("1");
+                string comp = new plugin_infisc_gif_rtc().MontaCompNfse("<NFSe><nNFS-e>45</nNFS-e><dhRecbto>2026-12-10 09:30:00</dhRecbto></NFSe>", Cenario.CNPJ, CHAVE, "", "45");
+
+                Assert.Equal(new[] { "" }, Valores(comp, "IdentificacaoRps", "Serie"));
+                Assert.Equal(new[] { "45" }, Valores(comp, "InfNfse", "Numero"));
+            }
+        }
+
+        [Fact]
         public void montaNumeroSerie_com_e_sem_ponto()
         {
             string numero = "", serie = "9";

@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Xml.Linq;
+using nfsecomum;
 using plugins;
 using prefeitura;
 using Xunit;
@@ -31,6 +32,8 @@ namespace tests
                 Assert.Equal("6.50", Cenario.Valor(nota.Documento.Element(Prefeitura.WS + "infNFSe").Element(Prefeitura.WS + "total"), "vRetPISPASEP"));
                 // net of INSS, IR, PIS and COFINS (retained for a CNPJ tomador)
                 Assert.Equal("838.50", Cenario.Valor(nota.Documento, "vtLiq"));
+                // the tomador has no foreign tax id
+                Assert.Empty(nota.Documento.Descendants(Prefeitura.WS + "NIF"));
             }
         }
 
@@ -63,7 +66,8 @@ namespace tests
         {
             using (Cenario cenario = new Cenario())
             {
-                cenario.Envia(Cenario.Lote("46", tomador: "12345678909", observacao: new string('a', 600)));
+                // code 0 leaves retention to the tomador's document
+                cenario.Envia(Cenario.Lote("46", tomador: "12345678909", tpRetPisCofins: "0", observacao: new string('a', 600)));
 
                 XElement nfse = Assert.Single(cenario.Prefeitura.Notas).Documento.Element(Prefeitura.WS + "infNFSe");
                 Assert.Equal("0", Cenario.Valor(nfse.Element(Prefeitura.WS + "total"), "vRetPISPASEP"));
@@ -71,6 +75,36 @@ namespace tests
                 // 1000.00 less INSS 110.00 and IR 15.00
                 Assert.Equal("875.00", Cenario.Valor(nfse, "vtLiq"));
                 Assert.Equal(new[] { 256, 256, 88 }, nfse.Elements(Prefeitura.WS + "infAdic").Select(e => e.Value.Length));
+            }
+        }
+
+        [Fact]
+        public void Codigo_1_retem_PIS_COFINS_mesmo_com_tomador_CPF()
+        {
+            using (Cenario cenario = new Cenario())
+            {
+                cenario.Envia(Cenario.Lote("46", tomador: "12345678909", tpRetPisCofins: "1"));
+
+                XElement nfse = Assert.Single(cenario.Prefeitura.Notas).Documento.Element(Prefeitura.WS + "infNFSe");
+                Assert.Equal("6.50", Cenario.Valor(nfse.Element(Prefeitura.WS + "total"), "vRetPISPASEP"));
+                Assert.Equal("838.50", Cenario.Valor(nfse, "vtLiq"));
+            }
+        }
+
+        [Fact]
+        public void Lote_com_dois_RPS_da_a_cada_nota_so_os_seus_servicos()
+        {
+            using (Cenario cenario = new Cenario())
+            {
+                BeltaroEnviarLoteRpsEnvio envio = Cenario.Lote("45"), outro = Cenario.Lote("46");
+                envio.EnviarLoteRpsEnvio.LoteRps.QuantidadeRps = 2;
+                envio.EnviarLoteRpsEnvio.LoteRps.ListaRps = envio.EnviarLoteRpsEnvio.LoteRps.ListaRps.Concat(outro.EnviarLoteRpsEnvio.LoteRps.ListaRps).ToArray();
+                envio.ComplementoRps = envio.ComplementoRps.Concat(outro.ComplementoRps).ToArray();
+                envio.ComplementoServicos = envio.ComplementoServicos.Concat(outro.ComplementoServicos).ToArray();
+
+                Assert.Contains("<Protocolo>1</Protocolo>", cenario.Envia(envio));
+                XElement nfse = cenario.Prefeitura.Notas.First(n => n.Numero == "45").Documento.Element(Prefeitura.WS + "infNFSe");
+                Assert.Single(nfse.Elements(Prefeitura.WS + "det"));
             }
         }
 
@@ -91,6 +125,18 @@ namespace tests
 
             Assert.False(new plugin_infisc_gif_rtc().VerificaRetornoOK(resp, ref lote, ref motivo));
             Assert.Equal(new string('x', 190) + " the value  is not valid", motivo);
+        }
+
+        [Fact]
+        public void VerificaRetornoOK_le_mot_com_e_comercial()
+        {
+            string resp = "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" +
+                new XElement(Prefeitura.WS + "enviarLoteNotasResponse",
+                    "<confirmaLote><sit>200</sit><mot>Tomador R&amp;S Ltda sem endereço</mot></confirmaLote>") + "</soap:Body></soap:Envelope>";
+            string lote = "", motivo = "";
+
+            Assert.False(new plugin_infisc_gif_rtc().VerificaRetornoOK(resp, ref lote, ref motivo));
+            Assert.Equal("Tomador R&S Ltda sem endereço", motivo);
         }
     }
 }

@@ -476,8 +476,8 @@ namespace plugins
                 TomORIG.xEmail = TomOrig.Contato.Email;
             }
 
-            // The tomador NIF and the note number are both set to the RPS number.
-            TomORIG.NIF = info.Id.nNFSe = numeroRps.ToString();
+            // The note number is set to the RPS number.
+            info.Id.nNFSe = numeroRps.ToString();
 
             //intermediario
             info.intermediario = new intermediario();
@@ -598,10 +598,15 @@ namespace plugins
             //Alteraçao para acomodar itens da nota fiscal
             info.det = new det[qtdServicosPorNota];
 
+            int itemNota = 0;
             for (int i = 0; i < envio.ComplementoServicos.Length; i++)
             {
-                info.det[i] = new det();
-                det info_det = info.det[i];
+                // Só as linhas de complemento deste RPS viram itens da nota
+                if (!envio.ComplementoServicos[i].IdentificacaoRps.Numero.Equals(rpsOrig.IdentificacaoRps.Numero))
+                    continue;
+
+                info.det[itemNota] = new det();
+                det info_det = info.det[itemNota++];
 
                 info_det.serv = new serv();
                 serv pDetServ = info_det.serv; //ok
@@ -1648,12 +1653,13 @@ namespace plugins
                     return false;
                 }
 
-                // The reply carries a second XML document as escaped text inside this element, so
-                // it is decoded and parsed a second time.
+                // The reply carries a second XML document as escaped text inside this element. Its
+                // InnerText is that document, parsed a second time; it is decoded only if it is still
+                // escaped.
                 string embeddedRaw = embeddedNode.InnerText;
 
-                // 2) Decodificar entidades XML (&lt;, &gt;, &amp;, etc)
-                string decoded = DecodeXmlEntities(embeddedRaw);
+                // 2) Decodificar entidades XML (&lt;, &gt;, &amp;, etc) se ainda vier escapado
+                string decoded = embeddedRaw.TrimStart().StartsWith("<") ? embeddedRaw : DecodeXmlEntities(embeddedRaw);
 
                 // 3) Parsear o conteúdo decodificado como XML
                 XmlDocument inner = new XmlDocument();
@@ -1728,11 +1734,11 @@ namespace plugins
                 XmlNode outerNode = caboRet.SelectSingleNode("//*[local-name()='enviarLoteNotasResponse']");
                 if (outerNode == null) return false;
 
-                // InnerText já pode vir "desescapado" (as entidades viram < > etc).
+                // InnerText já vem "desescapado" (as entidades viram < > etc); só se ainda vier escapado é decodificado.
                 string innerContent = outerNode.InnerText;
 
                 if (string.IsNullOrEmpty(innerContent)) return false;
-                string innerDecoded = DecodeXmlEntities(innerContent).Trim();
+                string innerDecoded = (innerContent.TrimStart().StartsWith("<") ? innerContent : DecodeXmlEntities(innerContent)).Trim();
                 innerDecoded = innerDecoded.Trim();
 
                 // parse do conteúdo interno (agora é XML real)
@@ -1865,7 +1871,7 @@ namespace plugins
                     return "<MensagemRetorno><Codigo>9999</Codigo><Mensagem>Erro XML retorno. Conte�do do n� *Response est� vazio.</Mensagem><Correcao>Verificar Log de resposta da prefeitura</Correcao></MensagemRetorno>";
                 }
 
-                string innerDecoded = HtmlDecodeMin(innerRaw).Trim();
+                string innerDecoded = (innerRaw.TrimStart().StartsWith("<") ? innerRaw : HtmlDecodeMin(innerRaw)).Trim();
 
 
                 // 4) Parse do conteúdo interno (xml real agora)
@@ -2150,7 +2156,7 @@ namespace plugins
                 + "<Rps>"
                 + "<IdentificacaoRps>"
                 + "<Numero>" + numeroRps + "</Numero>"
-                + "<Serie>" + lista[0].InnerText + "</Serie>"
+                + "<Serie>" + serie + "</Serie>"
                 + "<Tipo>" + TipoRps + "</Tipo>"
                 + "</IdentificacaoRps>"
                 + "<DataEmissao>" + dEmi + "</DataEmissao>"
@@ -2248,7 +2254,7 @@ namespace plugins
             // key is ignored.
             if (!File.Exists(@"lotes\" + chave) || subscreve)
             {
-                StreamWriter writer = new StreamWriter(@"lotes\" + chave);
+                using StreamWriter writer = new StreamWriter(@"lotes\" + chave);
                 // File layout: line 1 is dado, then the city key, then the national key. Lines are
                 // written only when the value is not empty, so with no city key the national key
                 // ends up on line 2.
@@ -2543,9 +2549,10 @@ namespace plugins
         {
             bool deveReter = false;
 
-            // Only "2" ends the check early. For any other value, the result is finally decided by
-            // the tomador document: more than 11 characters, a CNPJ, means retain, otherwise do
-            // not. tpRetPisCofins must not be null here.
+            // "2" means do not retain and "1" or "3" retain. For any other value, the result is
+            // decided by the tomador document: more than 11 characters, a CNPJ, means retain,
+            // otherwise do not, and no tomador does not retain either. tpRetPisCofins must not be
+            // null here.
             if (declaracaoOrig.Servico.tpRetPisCofins.Equals("2")) // Nao retem
                 return false;
 
@@ -2553,7 +2560,7 @@ namespace plugins
                 || declaracaoOrig.Servico.tpRetPisCofins.Equals("3")) // Retido CP
             {
                 Log.WriteLine("tpRetPisCofins: " + declaracaoOrig.Servico.tpRetPisCofins);
-                deveReter = true;
+                return true;
             }
 
             tcDadosTomador tomadorOrig = declaracaoOrig.Tomador;
@@ -2561,7 +2568,7 @@ namespace plugins
             if (tomadorOrig == null)
             {
                 Log.WriteLine("Tomador nulo ou seja não enviado");
-                deveReter = false;
+                return false;
             }
 
             if (tomadorOrig.IdentificacaoTomador != null
