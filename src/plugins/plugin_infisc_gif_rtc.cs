@@ -179,7 +179,7 @@ namespace plugins
             if (!VerificaRetornoOKRetChaveAcesso(resp, ref chaveAcesso, ref chaveAcessoNacional, ref numeroNotaNacional))
             {
                 resposta = "<ConsultarLoteRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno>" +
-                    retornaMesagemRetorno(resp) + "</ListaMensagemRetorno></ConsultarLoteRpsResposta>";
+                    retornaMensagemRetorno(resp) + "</ListaMensagemRetorno></ConsultarLoteRpsResposta>";
                 return;
             }
 
@@ -230,7 +230,7 @@ namespace plugins
                     MontaRetCancelamento(docInner.OuterXml, envio) + "</CancelarNfseResposta>";
             else
                 resposta = "<CancelarNfseResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno>" +
-                    retornaMesagemRetorno(resp) + "</ListaMensagemRetorno></CancelarNfseResposta>";
+                    retornaMensagemRetorno(resp) + "</ListaMensagemRetorno></CancelarNfseResposta>";
         }
 
 
@@ -379,7 +379,7 @@ namespace plugins
 
             //tomador
             info.TomS = new TomS();
-            TomS TomORIG = info.TomS;
+            TomS TomDest = info.TomS;
             tcDadosTomador TomOrig = declaracaoOrig.Tomador;
             
             if (TomOrig.IdentificacaoTomador != null)
@@ -388,43 +388,43 @@ namespace plugins
                 if (TomOrig.IdentificacaoTomador.CpfCnpj != null)
                 {
 
-                    TomORIG.ItemElementName = TomOrig.IdentificacaoTomador.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? nfse_infisc_gif_rtc.ItemChoiceType.CNPJ : nfse_infisc_gif_rtc.ItemChoiceType.CPF;
+                    TomDest.ItemElementName = TomOrig.IdentificacaoTomador.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? nfse_infisc_gif_rtc.ItemChoiceType.CNPJ : nfse_infisc_gif_rtc.ItemChoiceType.CPF;
                     
                     Log.WriteLine(TomOrig.IdentificacaoTomador.CpfCnpj.ItemElementName.ToString());
 
 
-                    TomORIG.Item = TomOrig.IdentificacaoTomador.CpfCnpj.Item;
+                    TomDest.Item = TomOrig.IdentificacaoTomador.CpfCnpj.Item;
                    
                 }
-                TomORIG.IM = TomOrig.IdentificacaoTomador.InscricaoMunicipal;
+                TomDest.IM = TomOrig.IdentificacaoTomador.InscricaoMunicipal;
             }
 
-            TomORIG.xNome = TomOrig.RazaoSocial;
+            TomDest.xNome = TomOrig.RazaoSocial;
 
             if (TomOrig.Endereco != null)
             {
-                TomORIG.ender = new ender();
-                TomORIG.ender.xLgr = TomOrig.Endereco.Endereco;
-                TomORIG.ender.nro = TomOrig.Endereco.Numero;
-                TomORIG.ender.xCpl = TomOrig.Endereco.Complemento;
-                TomORIG.ender.xBairro = TomOrig.Endereco.Bairro;
-                TomORIG.ender.cMun = TomOrig.Endereco.CodigoMunicipio.ToString();
-                TomORIG.ender.xMun = envio.ComplementoRps[0].NomeMunicipioTomador;
+                TomDest.ender = new ender();
+                TomDest.ender.xLgr = TomOrig.Endereco.Endereco;
+                TomDest.ender.nro = TomOrig.Endereco.Numero;
+                TomDest.ender.xCpl = TomOrig.Endereco.Complemento;
+                TomDest.ender.xBairro = TomOrig.Endereco.Bairro;
+                TomDest.ender.cMun = TomOrig.Endereco.CodigoMunicipio.ToString();
+                TomDest.ender.xMun = envio.ComplementoRps[0].NomeMunicipioTomador;
                 
                 string ufTom = TomOrig.Endereco.Uf;
                 if (string.IsNullOrEmpty(ufTom))
                 {
-                    TomORIG.ender.UF = TUf.Item;
+                    TomDest.ender.UF = TUf.Item;
                 }
                 else
                 {
                     try
                     {
-                        TomORIG.ender.UF = (TUf)Enum.Parse(typeof(TUf), ufTom.Trim(), true);
+                        TomDest.ender.UF = (TUf)Enum.Parse(typeof(TUf), ufTom.Trim(), true);
                     }
                     catch
                     {
-                        TomORIG.ender.UF = TUf.Item;
+                        TomDest.ender.UF = TUf.Item;
                     }
                 }
 
@@ -433,47 +433,47 @@ namespace plugins
                 // xPais="Nome do País", xEndPost= CEP/ZIP do País, xCidade="Cidade no Exterior",
                 // xLgr= Logradouro do Exterior, nro="Número do Exterior"
 
-                if (TomORIG.ender.UF.Equals(TUf.EX))
+                if (TomDest.ender.UF.Equals(TUf.EX))
                 {
                     Log.WriteLine("IDENTIFICADO QUE O TOMADOR É EXTRANGEIRO");
                     Log.WriteLine("Será enviado os campos 'CPF' e 'cMun' zerados, e o campo 'xPais' com o nome do País conforme layout da Prefeitura determina.");
-                    TomORIG.Item = "00000000000";             // usa 0 pq a Pref. nao aceita 99
-                    TomORIG.ender.xPais = FunGenericas.BuscaCampoComplementoRps(envio, "NomePais", rpsOrig.IdentificacaoRps.Numero, rpsOrig.IdentificacaoRps.Serie, rpsOrig.IdentificacaoRps.Tipo);
-                    TomORIG.ender.cMun = "0000000";
-                    TomORIG.ender.xMun = "";
+                    TomDest.Item = "00000000000";             // usa 0 pq a Pref. nao aceita 99
+                    TomDest.ender.xPais = FunGenericas.BuscaCampoComplementoRps(envio, "NomePais", rpsOrig.IdentificacaoRps.Numero, rpsOrig.IdentificacaoRps.Serie, rpsOrig.IdentificacaoRps.Tipo);
+                    TomDest.ender.cMun = "0000000";
+                    TomDest.ender.xMun = "";
                 }
 
                 // UF is marked as specified for every tomador with an address, including the
                 // fallback value.
-                TomORIG.ender.UFSpecified = true;
+                TomDest.ender.UFSpecified = true;
 
 
                 if (TomOrig.Endereco.Cep != null)
-                    TomORIG.ender.CEP = TomOrig.Endereco.Cep;
+                    TomDest.ender.CEP = TomOrig.Endereco.Cep;
 
                 //tratar cPais
                 if (TomOrig.Endereco.CodigoPais != 0)
-                    TomORIG.ender.cPais = TomOrig.Endereco.CodigoPais.ToString();
+                    TomDest.ender.cPais = TomOrig.Endereco.CodigoPais.ToString();
                 else
                 {
-                    TomORIG.ender.cPais = "1058";
+                    TomDest.ender.cPais = "1058";
                 }
 
-                if (TomORIG.ender.cPais == "1058")
-                    TomORIG.ender.xPais = "Brasil";
+                if (TomDest.ender.cPais == "1058")
+                    TomDest.ender.xPais = "Brasil";
 
             }
 
             // ComplementoRps must have at least one entry here, since index 0 is read without a
             // check.
-            TomORIG.IE = envio.ComplementoRps[0].InscricaoEstadualTomador;
+            TomDest.IE = envio.ComplementoRps[0].InscricaoEstadualTomador;
             if (TomOrig.IdentificacaoTomador != null)
-                TomORIG.IM = TomOrig.IdentificacaoTomador.InscricaoMunicipal;
+                TomDest.IM = TomOrig.IdentificacaoTomador.InscricaoMunicipal;
 
             if (TomOrig.Contato != null)
             {
-                TomORIG.fone = TomOrig.Contato.Telefone;
-                TomORIG.xEmail = TomOrig.Contato.Email;
+                TomDest.fone = TomOrig.Contato.Telefone;
+                TomDest.xEmail = TomOrig.Contato.Email;
             }
 
             // The note number is set to the RPS number.
@@ -481,14 +481,14 @@ namespace plugins
 
             //intermediario
             info.intermediario = new intermediario();
-            intermediario intermediarioORIG = info.intermediario;
+            intermediario intermediarioDest = info.intermediario;
             tcDadosIntermediario intermOrig = declaracaoOrig.Intermediario;
 
             
             if (intermOrig != null && intermOrig.IdentificacaoIntermediario != null && intermOrig.IdentificacaoIntermediario.CpfCnpj != null)
             {
-                intermediarioORIG.ItemElementName = intermOrig.IdentificacaoIntermediario.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? ItemChoiceType1.CNPJ : ItemChoiceType1.CPF;
-                intermediarioORIG.Item = intermOrig.IdentificacaoIntermediario.CpfCnpj.Item;
+                intermediarioDest.ItemElementName = intermOrig.IdentificacaoIntermediario.CpfCnpj.ItemElementName == nfsetipos.ItemChoiceType.Cnpj ? ItemChoiceType1.CNPJ : ItemChoiceType1.CPF;
+                intermediarioDest.Item = intermOrig.IdentificacaoIntermediario.CpfCnpj.Item;
             
             }
             else
@@ -503,17 +503,17 @@ namespace plugins
             string ufIn = envio.ComplementoLote.DadosPrestador.Endereco.Uf;
             if (string.IsNullOrEmpty(ufIn))
             {
-                intermediarioORIG.UF = TUf.Item;
+                intermediarioDest.UF = TUf.Item;
             }
             else
             {
                 try
                 {
-                    intermediarioORIG.UF = (TUf)Enum.Parse(typeof(TUf), ufIn.Trim(), true);
+                    intermediarioDest.UF = (TUf)Enum.Parse(typeof(TUf), ufIn.Trim(), true);
                 }
                 catch
                 {
-                    intermediarioORIG.UF = TUf.Item;
+                    intermediarioDest.UF = TUf.Item;
                 }
             }
 
@@ -1726,12 +1726,12 @@ namespace plugins
 
             try
             {
-                XmlDocument caboRet = new XmlDocument();
-                caboRet.XmlResolver = null;
-                caboRet.LoadXml(resp);
+                XmlDocument docRetorno = new XmlDocument();
+                docRetorno.XmlResolver = null;
+                docRetorno.LoadXml(resp);
 
                 // pega o nó externo que contém o resultado
-                XmlNode outerNode = caboRet.SelectSingleNode("//*[local-name()='enviarLoteNotasResponse']");
+                XmlNode outerNode = docRetorno.SelectSingleNode("//*[local-name()='enviarLoteNotasResponse']");
                 if (outerNode == null) return false;
 
                 // InnerText já vem "desescapado" (as entidades viram < > etc); só se ainda vier escapado é decodificado.
@@ -1844,7 +1844,7 @@ namespace plugins
         }
 
 
-        private string retornaMesagemRetorno(string resp)
+        private string retornaMensagemRetorno(string resp)
         {
             if (string.IsNullOrEmpty(resp))
             {
@@ -1945,7 +1945,7 @@ namespace plugins
             }
             catch (Exception ex)
             {
-                Log.WriteLine("Erro retornaMesagemRetorno(): " + ex.Message);
+                Log.WriteLine("Erro retornaMensagemRetorno(): " + ex.Message);
                 return "<MensagemRetorno><Codigo>9999</Codigo><Mensagem>Erro ao processar XML de retorno.</Mensagem><Correcao>Verificar Log de resposta da prefeitura</Correcao></MensagemRetorno>";
 
             }
@@ -1953,16 +1953,16 @@ namespace plugins
 
         public static void montaNumeroSerie(string protocolo, ref string numero, ref string serie)
         {
-            int posbarra = protocolo.IndexOf(".");
-            Log.WriteLine("posicao:" + posbarra);
+            int posPonto = protocolo.IndexOf(".");
+            Log.WriteLine("posicao:" + posPonto);
 
-            if (posbarra >= 0)
+            if (posPonto >= 0)
             {
-                serie = protocolo.Substring(0, posbarra);
+                serie = protocolo.Substring(0, posPonto);
                 // The number is everything after the first dot, so "1.123" gives series "1" and
                 // number "123". Without a dot, the whole protocol becomes the number and the
                 // series keeps the value passed in.
-                numero = protocolo.Substring(posbarra + 1, protocolo.Length - serie.Length - 1);
+                numero = protocolo.Substring(posPonto + 1, protocolo.Length - serie.Length - 1);
 
                 serie = serie.Trim();
                 numero = numero.Trim();
@@ -2200,10 +2200,10 @@ namespace plugins
         // O documento de retorno vem como texto escapado dentro de <operacaoResponse>; sem ele, documento vazio.
         private static XmlDocument LeRetorno(string resp, string operacao)
         {
-            XmlDocument caboRet = new XmlDocument();
-            caboRet.XmlResolver = null;
-            caboRet.LoadXml(resp);
-            XmlNode retorno = caboRet.SelectSingleNode("//*[local-name()='" + operacao + "Response']");
+            XmlDocument docRetorno = new XmlDocument();
+            docRetorno.XmlResolver = null;
+            docRetorno.LoadXml(resp);
+            XmlNode retorno = docRetorno.SelectSingleNode("//*[local-name()='" + operacao + "Response']");
 
             XmlDocument docInner = new XmlDocument();
             docInner.XmlResolver = null;
@@ -2241,7 +2241,7 @@ namespace plugins
                 GravaArquivo(serie + "." + numeroRps, pedido.CNPJ + "." + retornaNumeroNfse(numeroNotaNacional), true, chaveAcesso, chaveAcessoNacional);
             }
             else
-                corpo = "<ListaMensagemRetorno>" + retornaMesagemRetorno(resp) + "</ListaMensagemRetorno>";
+                corpo = "<ListaMensagemRetorno>" + retornaMensagemRetorno(resp) + "</ListaMensagemRetorno>";
 
             return "<" + elementoResposta + " xmlns=\"http://www.abrasf.org.br/nfse.xsd\">" + corpo + "</" + elementoResposta + ">";
         }
@@ -2274,19 +2274,19 @@ namespace plugins
 
         private string BuscaChaveAcesso(string chave)
         {
-            string protocolo = "";
+            string chaveAcesso = "";
             try
             {
                 StreamReader reader = new StreamReader(@"lotes\" + chave);
                 // Only the first line of the file is returned. A missing file gives "".
-                protocolo = reader.ReadLine();
+                chaveAcesso = reader.ReadLine();
                 reader.Close();
-                return protocolo;
+                return chaveAcesso;
             }
             catch
             {
                 nfsecomum.Log.WriteLine("Arquivo [" + chave + "], ou a Chave de Acesso n�o foram localizados!");
-                return protocolo;
+                return chaveAcesso;
             }
         }
 
