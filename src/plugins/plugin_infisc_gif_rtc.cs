@@ -257,7 +257,7 @@ namespace plugins
             //Pegando declaração de Prestação de Serviços por opção
             tcInfRps rpsOrig = orig.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Rps;
             tcInfDeclaracaoPrestacaoServico declaracaoOrig = orig.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico;
-            tcDadosServico servicoOrig = (tcDadosServico)declaracaoOrig.Servico;
+            tcDadosServico servicoOrig = declaracaoOrig.Servico;
 
             // Id - serie - nNFS-e - numero da Nota
             int lote = Convert.ToInt32(envio.EnviarLoteRpsEnvio.LoteRps.NumeroLote);
@@ -271,9 +271,7 @@ namespace plugins
 
             // Fim Id - numero da nota
 
-            envioLote envioLoteCo = dest;
-
-            envioLoteCo.dhTrans = rpsOrig.DataEmissao.ToString("yyyy-MM-dd HH:mm:ss");
+            dest.dhTrans = rpsOrig.DataEmissao.ToString("yyyy-MM-dd HH:mm:ss");
             info.Id.dEmi = rpsOrig.DataEmissao.Date;
             info.Id.dEmiSpecified = true;
             info.Id.hEmi = rpsOrig.DataEmissao.ToString("HH:mm");
@@ -519,11 +517,8 @@ namespace plugins
 
 
             //*** cLocIncid  suposto campo faltante na NFSe ***
-            int ocCodigoMunicipioPrest = envio.ComplementoLote.DadosPrestador.Endereco.CodigoMunicipio;
-            int ocCodigoMunicipioServ = declaracaoOrig.Servico.CodigoMunicipio;
-            // infAdicLT always carries the provider's city code. The service city read above is
-            // not used here.
-            info.infAdicLT = ocCodigoMunicipioPrest.ToString();
+            // infAdicLT always carries the provider's city code, not the service city.
+            info.infAdicLT = envio.ComplementoLote.DadosPrestador.Endereco.CodigoMunicipio.ToString();
 
             #region Novos Campos Fevereiro de 2023
 
@@ -897,14 +892,9 @@ namespace plugins
                         info_det.IBSCBS.valores.trib.gIBSCBS.gDif = new TCRTCInfoTributosDif();
 
                         // Aqui SEMPRE percentuais
-                        decimal valDecimal = gdifIn.pDifCBS;
-                        string pDifCBS = valDecimal.ToString();
-
-                        valDecimal = gdifIn.pDifMun;
-                        string pDifMun = valDecimal.ToString();
-
-                        valDecimal = gdifIn.pDifUF;
-                        string pDifUF = valDecimal.ToString();
+                        string pDifCBS = gdifIn.pDifCBS.ToString();
+                        string pDifMun = gdifIn.pDifMun.ToString();
+                        string pDifUF = gdifIn.pDifUF.ToString();
 
                         if (!string.IsNullOrEmpty(pDifCBS))
                             info_det.IBSCBS.valores.trib.gIBSCBS.gDif.pDifCBS = pDifCBS.Replace(",", ".");
@@ -1095,9 +1085,6 @@ namespace plugins
                     pDetServ.pRetCSLL = FormataValor(percentualCsll);
                     pDetServ.vRetCSLL = FormataValor(envio.ComplementoServicos[i].Servico.Valores.ValorCsll);
                 }
-
-                decimal valRetidos = envio.ComplementoServicos[i].Servico.Valores.ValorInss + envio.ComplementoServicos[i].Servico.Valores.ValorIr +
-                            envio.ComplementoServicos[i].Servico.Valores.ValorCofins + envio.ComplementoServicos[i].Servico.Valores.ValorCsll;
 
                 // notaNacional
                 info.notaNacional = new notaNacional();
@@ -1350,7 +1337,7 @@ namespace plugins
                 ocRetIssVal = ocRetIssVal + orig.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Servico.Valores.ValorCofins + orig.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Servico.Valores.ValorPis;
 
             if (servicoOrig.IssRetido == 1)
-                ocRetIssVal = ocRetIssVal + Convert.ToDecimal(orig.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Servico.Valores.ValorIss);
+                ocRetIssVal = ocRetIssVal + orig.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Servico.Valores.ValorIss;
 
             info.total.vtLiq = FormataValor(orig.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Servico.Valores.ValorServicos - ocRetIssVal - orig.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Servico.Valores.DescontoIncondicionado);
 
@@ -1739,7 +1726,6 @@ namespace plugins
 
                 if (string.IsNullOrEmpty(innerContent)) return false;
                 string innerDecoded = (innerContent.TrimStart().StartsWith("<") ? innerContent : DecodeXmlEntities(innerContent)).Trim();
-                innerDecoded = innerDecoded.Trim();
 
                 // parse do conteúdo interno (agora é XML real)
                 XmlDocument innerDoc = new XmlDocument();
@@ -1786,8 +1772,7 @@ namespace plugins
             doc.LoadXml(resp);
 
             // pegando a TAG <MOT>,onde informa motivo acusado pela Prefeitura
-            XmlNodeList lista = null;
-            lista = doc.GetElementsByTagName("mot");
+            XmlNodeList lista = doc.GetElementsByTagName("mot");
             try
             {
                 if (lista != null && lista.Count > 0)
@@ -2024,9 +2009,8 @@ namespace plugins
             // A missing CNPJ leaves the Cnpj element empty.
             XmlNodeList lista = result.GetElementsByTagName("cnpjContribuinte", "*");
 
-            string dhRecbto = "";
             // The voiding reply carries no receipt time, so the local current time is used.
-            dhRecbto = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
+            string dhRecbto = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
 
             string montado =
                 "<RetCancelamento xmlns=\"\">" +
@@ -2134,11 +2118,6 @@ namespace plugins
             }
 
             string IncentivoFiscal = "2";  // 1 = Sim 2 = Não
-
-            XmlNodeList DataEmissao = result.GetElementsByTagName("DataEmissao", "*");
-            XmlNodeList CodigoVerificacao = result.GetElementsByTagName("CodigoVerificacao", "*");
-
-            
 
             // A date with no time part, such as "yyyy-MM-dd" at 10 characters, gets "T00:00:00"
             // added.
@@ -2311,13 +2290,12 @@ namespace plugins
         private string BuscaChaveAcessoPrefeitura(string chave)
         {
             string chavePrefeitura = "";
-            string chaveAcesso = "";
             try
             {
                 StreamReader reader = new StreamReader(@"lotes\" + chave);
                 // The first line is skipped and the second is returned as the city key, following
                 // the layout written by GravaArquivo.
-                chaveAcesso = reader.ReadLine();
+                reader.ReadLine();
                 chavePrefeitura = reader.ReadLine();
                 reader.Close();
                 return chavePrefeitura;
