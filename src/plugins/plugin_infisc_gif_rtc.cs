@@ -604,17 +604,17 @@ namespace plugins
                 det info_det = info.det[itemNota++];
 
                 info_det.serv = new serv();
-                serv pDetServ = info_det.serv; //ok
+                serv pDetServ = info_det.serv;
 
                 info_det.nItem = envio.ComplementoServicos[i].SeqServico;
-                pDetServ.cServ = envio.ComplementoServicos[i].Servico.CodigoTributacaoMunicipio.Replace(".", "");     //ok    '1.07'
+                pDetServ.cServ = envio.ComplementoServicos[i].Servico.CodigoTributacaoMunicipio.Replace(".", "");     // '1.07'
 
                 //Item da Lista de Serviço é preenchido no ComplementoServico
                 if (envio.ComplementoServicos[i].Servico.ItemListaServico != null
                  && !envio.ComplementoServicos[i].Servico.ItemListaServico.Trim().Equals("0"))
                     pDetServ.cLCServ = envio.ComplementoServicos[i].Servico.ItemListaServico.Replace(".", "");  // 0107 campo vem da tabela do governo e como nãos consegui inserir o ponto, retirei ele
 
-                pDetServ.xServ = envio.ComplementoServicos[i].Servico.Discriminacao; //ok
+                pDetServ.xServ = envio.ComplementoServicos[i].Servico.Discriminacao;
 
                 //**********************
                 // Campos novos 300124
@@ -632,7 +632,6 @@ namespace plugins
                 pDetServ.vServ = FormataValor(valorTotalServico);
                 pDetServ.vDesc = FormataValor(envio.ComplementoServicos[i].Servico.Valores.DescontoIncondicionado);
 
-                // parte 3 do valores
                 string valCstPasepCofins = servicoOrig.CST;
                 if (!string.IsNullOrEmpty(valCstPasepCofins))
                 {
